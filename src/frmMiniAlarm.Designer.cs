@@ -417,7 +417,6 @@ namespace MiniAlarmClock
             this.Text = "Mini Alarm Clock";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMiniAlarm_FormClosing);
             this.Load += new System.EventHandler(this.frmMiniAlarm_Load);
-            this.Resize += new System.EventHandler(this.frmMiniAlarm_Resize);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.groupBox1.ResumeLayout(false);

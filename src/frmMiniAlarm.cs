@@ -22,6 +22,9 @@ namespace MiniAlarmClock
             try
             {
                 InitializeComponent();
+                // Wired after the layout, so that auto-scaling cannot show the form (and run Load)
+                // before the fields below are set.
+                this.Resize += new System.EventHandler(this.frmMiniAlarm_Resize);
                 m_sINIFile = Application.UserAppDataPath + @"\minialarmdata.ini";
                 m_sLogFile = Application.UserAppDataPath + @"\minilog.txt";
                 tsLog.Text = "Click here to open log";              
