@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace MiniAlarmClock
 {
@@ -183,13 +184,13 @@ namespace MiniAlarmClock
 
                 // Formatting to minute precision and parsing back drops the seconds, so every
                 // comparison below works in whole minutes. For example, 09:41:37 becomes 09:41.
-                string sNow = dtNow.Value.ToString("MM dd yyyy hh:mm tt");
-                string sStart = dateTimePicker1.Value.ToString("MM dd yyyy hh:mm tt");
-                string sEnd = dateTimePicker2.Value.ToString("MM dd yyyy hh:mm tt");
+                string sNow = dtNow.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
+                string sStart = dateTimePicker1.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
+                string sEnd = dateTimePicker2.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
 
-                System.DateTime dtStart = System.DateTime.Parse(sNow);
-                System.DateTime dtStart1 = System.DateTime.Parse(sStart);
-                System.DateTime dtEnd = System.DateTime.Parse(sEnd);
+                System.DateTime dtStart = System.DateTime.Parse(sNow, CultureInfo.InvariantCulture);
+                System.DateTime dtStart1 = System.DateTime.Parse(sStart, CultureInfo.InvariantCulture);
+                System.DateTime dtEnd = System.DateTime.Parse(sEnd, CultureInfo.InvariantCulture);
 
                 // The start may equal now but not lie in the past, and the end must be strictly
                 // after both now and the start.
@@ -372,14 +373,14 @@ namespace MiniAlarmClock
                 }
 
                 dtNow.Value = System.DateTime.Now;
-                string sNow = dtNow.Value.ToString("MM dd yyyy hh:mm tt");
+                string sNow = dtNow.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
 
-                string sStart = dateTimePicker1.Value.ToString("MM dd yyyy hh:mm tt");
-                string sEnd = dateTimePicker2.Value.ToString("MM dd yyyy hh:mm tt");
+                string sStart = dateTimePicker1.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
+                string sEnd = dateTimePicker2.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
 
-                System.DateTime dtStart = System.DateTime.Parse(sNow);
-                System.DateTime dtStart1 = System.DateTime.Parse(sStart);
-                System.DateTime dtEnd = System.DateTime.Parse(sEnd);
+                System.DateTime dtStart = System.DateTime.Parse(sNow, CultureInfo.InvariantCulture);
+                System.DateTime dtStart1 = System.DateTime.Parse(sStart, CultureInfo.InvariantCulture);
+                System.DateTime dtEnd = System.DateTime.Parse(sEnd, CultureInfo.InvariantCulture);
                 
                 // There are three outcomes. Inside the window, the first reminder fires at once
                 // and the repeat timer starts. Before the start, StartTimer polls once a minute.
@@ -522,11 +523,11 @@ namespace MiniAlarmClock
                 ShowReminder(txtMsg.Text);                
 
                 dtNow.Value = System.DateTime.Now;
-                string sNow = dtNow.Value.ToString("MM dd yyyy hh:mm tt");
-                string sEnd = dateTimePicker2.Value.ToString("MM dd yyyy hh:mm tt");
+                string sNow = dtNow.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
+                string sEnd = dateTimePicker2.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
 
-                System.DateTime dtStart = System.DateTime.Parse(sNow);
-                System.DateTime dtEnd = System.DateTime.Parse(sEnd);
+                System.DateTime dtStart = System.DateTime.Parse(sNow, CultureInfo.InvariantCulture);
+                System.DateTime dtEnd = System.DateTime.Parse(sEnd, CultureInfo.InvariantCulture);
 
                 // The end check runs after the reminder is shown, so the tick that reaches or
                 // passes the end time still shows one last reminder.
@@ -564,7 +565,7 @@ namespace MiniAlarmClock
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                MessageBox.Show("Alarm Clock Error 191:", ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);;
+                MessageBox.Show(ex.Message, "Alarm Clock Error 191:", MessageBoxButtons.OK, MessageBoxIcon.Error);;
             }
         }
 
@@ -624,14 +625,14 @@ namespace MiniAlarmClock
         private void StartTimer_Tick(object sender, EventArgs e)
         {
             dtNow.Value = System.DateTime.Now;
-            string sNow = dtNow.Value.ToString("MM dd yyyy hh:mm");
+            string sNow = dtNow.Value.ToString("yyyy MM dd HH:mm");
 
-            string sStart = dateTimePicker1.Value.ToString("MM dd yyyy hh:mm");
+            string sStart = dateTimePicker1.Value.ToString("yyyy MM dd HH:mm");
 
-            // StartTimer ticks every 60000 ms, so an exact match on the minute text is enough.
-            // Start then finds now >= start and calls StartNow, and SetStartAlarmUI stops this
-            // poll.
-            if (sNow == sStart)
+            // StartTimer ticks every 60000 ms but may drift past the start minute, so any tick at
+            // or after it starts. Start then finds now >= start and calls StartNow, and
+            // SetStartAlarmUI stops this poll.
+            if (String.CompareOrdinal(sNow, sStart) >= 0)
             {
                 Start();
             }

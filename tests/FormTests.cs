@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -148,13 +149,42 @@ namespace MiniAlarmClock.Tests
             Assert.IsFalse(Get<Timer>("m_tMiniAlarm").Enabled);
             Assert.AreEqual(0, Driver.Reminders().Count);
 
-            // The start minute comes.
-            Get<DateTimePicker>("dateTimePicker1").Value = DateTime.Now;
+            Driver.Click(form, "StartTimer_Tick");
+            Assert.AreEqual(0, Driver.Reminders().Count, "a tick before the start minute waits");
+
+            // A poll that drifted late has skipped the start minute.
+            Get<DateTimePicker>("dateTimePicker1").Value = DateTime.Now.AddMinutes(-1);
             Driver.Click(form, "StartTimer_Tick");
 
             Assert.AreEqual(1, Driver.Reminders().Count);
             Assert.IsTrue(Get<Timer>("m_tMiniAlarm").Enabled);
             Assert.IsFalse(Get<Timer>("StartTimer").Enabled);
+        }
+
+        [Test]
+        public void ADayFirstCultureReadsTheWindowAlike()
+        {
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                // Read day first, the 13th of January would be month 13.
+                Driver.Fill(form, now, new DateTime(now.Year + 1, 1, 13, 20, 0, 0), "5", "minutes");
+
+                var seen = Driver.Answer(() =>
+                {
+                    Driver.Click(form, "btnStartStop_Click");
+                    Driver.Click(form, "m_tMiniAlarm_Tick");
+                }, "OK");
+
+                CollectionAssert.IsEmpty(seen);
+                Assert.AreEqual(2, Driver.Reminders().Count);
+                Assert.IsTrue(Get<Timer>("m_tMiniAlarm").Enabled);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Test]
