@@ -188,15 +188,15 @@ namespace MiniAlarmClock
                 string sStart = dateTimePicker1.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
                 string sEnd = dateTimePicker2.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
 
-                System.DateTime dtStart = System.DateTime.Parse(sNow, CultureInfo.InvariantCulture);
-                System.DateTime dtStart1 = System.DateTime.Parse(sStart, CultureInfo.InvariantCulture);
+                System.DateTime dtCurrent = System.DateTime.Parse(sNow, CultureInfo.InvariantCulture);
+                System.DateTime dtStart = System.DateTime.Parse(sStart, CultureInfo.InvariantCulture);
                 System.DateTime dtEnd = System.DateTime.Parse(sEnd, CultureInfo.InvariantCulture);
 
                 // The start may equal now but not lie in the past, and the end must be strictly
                 // after both now and the start.
-                if ((dtStart1 < dtStart) || dtStart1 > dtEnd 
-                    || (dtEnd <= dtStart) ||
-                    dtEnd == dtStart1)
+                if ((dtStart < dtCurrent) || dtStart > dtEnd 
+                    || (dtEnd <= dtCurrent) ||
+                    dtEnd == dtStart)
                 {
                     MessageBox.Show("The start and end dates cannot be in the past and and have to be within a valid range.", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -246,7 +246,7 @@ namespace MiniAlarmClock
                 }
 
                 System.TimeSpan timeDifference;
-                timeDifference = dtEnd.Subtract(dtStart1);
+                timeDifference = dtEnd.Subtract(dtStart);
                 long iTimeInMilliSeconds = 0;
 
                 // The combo holds "hours" and "minutes", and only "hours" contains 'h'. The 'h'
@@ -378,20 +378,20 @@ namespace MiniAlarmClock
                 string sStart = dateTimePicker1.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
                 string sEnd = dateTimePicker2.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
 
-                System.DateTime dtStart = System.DateTime.Parse(sNow, CultureInfo.InvariantCulture);
-                System.DateTime dtStart1 = System.DateTime.Parse(sStart, CultureInfo.InvariantCulture);
+                System.DateTime dtCurrent = System.DateTime.Parse(sNow, CultureInfo.InvariantCulture);
+                System.DateTime dtStart = System.DateTime.Parse(sStart, CultureInfo.InvariantCulture);
                 System.DateTime dtEnd = System.DateTime.Parse(sEnd, CultureInfo.InvariantCulture);
                 
                 // There are three outcomes. Inside the window, the first reminder fires at once
                 // and the repeat timer starts. Before the start, StartTimer polls once a minute.
                 // After the end, nothing is started and the UI is left as it is.
-                if (dtStart >= dtStart1 && dtStart <= dtEnd)
+                if (dtCurrent >= dtStart && dtCurrent <= dtEnd)
                 {
                     StartNow();
                     SetStartAlarmUI();
                     
                 }
-                else if(dtStart <= dtEnd)
+                else if(dtCurrent <= dtEnd)
                 {
                     SetStartAlarmUI();                    
                     WriteLog("The alarm clock would be started at the specified time.");
@@ -526,12 +526,12 @@ namespace MiniAlarmClock
                 string sNow = dtNow.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
                 string sEnd = dateTimePicker2.Value.ToString("MM dd yyyy hh:mm tt", CultureInfo.InvariantCulture);
 
-                System.DateTime dtStart = System.DateTime.Parse(sNow, CultureInfo.InvariantCulture);
+                System.DateTime dtCurrent = System.DateTime.Parse(sNow, CultureInfo.InvariantCulture);
                 System.DateTime dtEnd = System.DateTime.Parse(sEnd, CultureInfo.InvariantCulture);
 
                 // The end check runs after the reminder is shown, so the tick that reaches or
                 // passes the end time still shows one last reminder.
-                if (dtStart >= dtEnd)
+                if (dtCurrent >= dtEnd)
                 {
                     WriteLog("Reached the end of set time. Alarm clock to be stopped.");
                     StopThread();
