@@ -136,7 +136,6 @@ namespace MiniAlarmClock
                 {
                     string sVal="";
 
-                    sVal = "";
                     sVal = m_oINIFile.IniReadValue("APPDATA", "ST");
                     // DateTime.Parse reads the text written by DateTime.ToString() in SaveData, so
                     // both depend on the same culture.
@@ -202,7 +201,7 @@ namespace MiniAlarmClock
                     return false;
                 }
 
-                TimeSpan timeSpan1 = dateTimePicker1.Value.TimeOfDay; ;
+                TimeSpan timeSpan1 = dateTimePicker1.Value.TimeOfDay;
                 TimeSpan timeSpan2 = dateTimePicker2.Value.TimeOfDay;
 
                 // Dates and times are compared separately only when both fall on the same day.
@@ -313,7 +312,7 @@ namespace MiniAlarmClock
                 m_oINIFile.IniWriteValue("APPDATA", "ST", dateTimePicker1.Value.ToString());
                 m_oINIFile.IniWriteValue("APPDATA", "ET", dateTimePicker2.Value.ToString());
                 m_oINIFile.IniWriteValue("APPDATA", "T", txtFrequency.Text.Trim());
-                m_oINIFile.IniWriteValue("APPDATA", "F", cmbTimeINterval.Text.ToString());
+                m_oINIFile.IniWriteValue("APPDATA", "F", cmbTimeINterval.Text);
                 m_oINIFile.IniWriteValue("APPDATA", "MSG", txtMsg.Text.Trim());
                 m_oINIFile.IniWriteValue("APPDATA", "MUTE", chkMute.Checked.ToString());
                 m_oINIFile.IniWriteValue("APPDATA", "ALERTFILE", lblMedia2.Text);
@@ -565,7 +564,7 @@ namespace MiniAlarmClock
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                MessageBox.Show(ex.Message, "Alarm Clock Error 191:", MessageBoxButtons.OK, MessageBoxIcon.Error);;
+                MessageBox.Show(ex.Message, "Alarm Clock Error 191:", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
